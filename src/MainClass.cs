@@ -1,0 +1,33 @@
+using System;
+using Microsoft.Win32;
+
+class MainClass {
+
+		public static void Main(string[] args) {
+
+			RegistryKey rk = Registry.CurrentConfig;
+			GetNext (rk);
+
+		}
+		
+		/// <summary>
+		/// Depth-first walk: values of this key print before its subkeys, and each subkey's whole
+		/// subtree prints before the next sibling.
+		/// </summary>
+		public static void GetNext (RegistryKey rk) {
+			foreach (String subkey in rk.GetValueNames()) {
+				Console.Write ("Value - ");
+				Console.Write (subkey);
+				Console.Write(" - ");
+				Object obj = rk.GetValue(subkey);
+				Console.Write (obj.GetType());
+				Console.Write(" - ");			
+				Console.WriteLine (obj.ToString());
+			}
+			foreach (String subkey in rk.GetSubKeyNames()) {
+			Console.WriteLine (subkey);
+			// Opened keys are never closed.
+			GetNext (rk.OpenSubKey(subkey));
+			}
+		}
+}
