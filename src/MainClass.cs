@@ -26,8 +26,10 @@ class MainClass {
 			}
 			foreach (String subkey in rk.GetSubKeyNames()) {
 			Console.WriteLine (subkey);
-			// Opened keys are never closed.
-			GetNext (rk.OpenSubKey(subkey));
+			// Each opened key is closed once its subtree is printed.
+			using (RegistryKey sk = rk.OpenSubKey(subkey)) {
+				GetNext (sk);
+			}
 			}
 		}
 }

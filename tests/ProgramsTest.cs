@@ -7,7 +7,7 @@ using Xunit;
 
 public class ProgramsTest {
 
-    // Ends the game's otherwise endless prompting once the input runs out.
+    // Throws once the input runs out, so a game that never declares a win fails loudly.
     class Input : StringReader {
         public Input(string text) : base(text) { }
         public override string ReadLine() => base.ReadLine() ?? throw new EndOfStreamException("no win");

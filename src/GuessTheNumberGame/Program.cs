@@ -18,8 +18,9 @@ namespace GuessTheNumberGame {
                 string tentativo = Console.ReadLine();
                 int numeroInserito;
 
-                // ReadLine returns null at end of input, TryParse then fails, so the loop keeps
-                // prompting forever.
+                // ReadLine returns null at end of input; the game ends there instead of prompting
+                // forever.
+                if (tentativo == null) return;
                 if (int.TryParse(tentativo, out numeroInserito)) {
                     // Only parsed numbers count as attempts; rejected input leaves the counter
                     // unchanged.
