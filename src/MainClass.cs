@@ -15,11 +15,11 @@ class MainClass {
 		/// subtree prints before the next sibling.
 		/// </summary>
 		public static void GetNext (RegistryKey rk) {
-			foreach (String subkey in rk.GetValueNames()) {
+			foreach (String valueName in rk.GetValueNames()) {
 				Console.Write ("Value - ");
-				Console.Write (subkey);
+				Console.Write (valueName);
 				Console.Write(" - ");
-				Object obj = rk.GetValue(subkey);
+				Object obj = rk.GetValue(valueName);
 				Console.Write (obj.GetType());
 				Console.Write(" - ");			
 				Console.WriteLine (obj.ToString());
